@@ -7,13 +7,13 @@ using BepInEx.Configuration;
 
 namespace Mod
 {
-    [BepInPlugin(modGUID, modName, modVerison)]
+    [BepInPlugin(modGUID, modName, modVersion)]
     [BepInDependency("com.bepinex.plugins.jotunnlib")]
     public class TargetPractice : BaseUnityPlugin
     {
         private const string modGUID = "DraroNex.TargetPractice";
         private const string modName = "TargetPractice";
-        private const string modVerison = "1.0.1";
+        private const string modVersion = "1.0.1";
         
         /// <summary>
         /// The Harmony id reuses the plugin GUID, so this mod's patches are kept under its own id.
