@@ -14,8 +14,7 @@ namespace Shared
 
             using (var stream = execAssembly.GetManifestResourceStream(resourceName))
             {
-                var bundle = AssetBundle.LoadFromStream(stream);
-                return bundle;
+                return AssetBundle.LoadFromStream(stream);
             }
         }
     }
